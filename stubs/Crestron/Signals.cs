@@ -17,7 +17,7 @@ namespace Crestron.Logos.SplusObjects
     {
         readonly Func<object, object> handler;
 
-        public InputChangeHandlerWrapper(Func<object, object> handler, bool runsOnItsOwnThread) { this.handler = handler; }
+        public InputChangeHandlerWrapper(Func<object, object> handler, bool flag) { this.handler = handler; }
 
         internal static void RunAll(List<InputChangeHandlerWrapper> handlers, uint arrayIndex)
         {
