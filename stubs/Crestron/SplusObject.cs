@@ -5,6 +5,7 @@ using System.Collections.Generic;
 using System.Linq;
 using System.Reflection;
 using System.Threading;
+using Crestron.Logos.SplusLibrary;
 
 namespace Crestron.Logos.SplusObjects
 {
@@ -25,7 +26,7 @@ namespace Crestron.Logos.SplusObjects
         {
             this.list = list;
             lock (list) list.Add(this);
-            new Thread(() => { Thread.Sleep(hundredths * 10); if (IsPending()) callback(this); }) { IsBackground = true }.Start();
+            new Thread(() => { Functions.Delay(hundredths); if (IsPending()) callback(this); }) { IsBackground = true }.Start();
         }
 
         bool IsPending() { lock (list) return list.Contains(this); }
