@@ -6,7 +6,7 @@ namespace ModuleTests
     public class VolumeTests
     {
         [Fact]
-        public void Slider_sets_the_volume_unless_muted_and_unmuting_restores_the_reported_volume()
+        public void Slider_sets_the_volume_unless_muted_and_unmuting_restores_the_reported_volume_and_mute_replies_set_the_feedback()
         {
             var processor = new Processor();
             processor.Receive("coaxial_analog output 3 audio volume 20\r");
@@ -23,6 +23,11 @@ namespace ModuleTests
                 processor.TakeSent());
             Assert.Equal(0, processor.Feedback("FB_COAXIAL_VOLUME_MUTE[3]"));
             Assert.Equal(20, processor.Feedback("FB_SLIDER_VOLUME_SET[3]"));
+
+            processor.Receive("coaxial_analog output 3 audio mute on\r");
+            Assert.Equal(1, processor.Feedback("FB_COAXIAL_VOLUME_MUTE[3]"));
+            processor.Receive("coaxial_analog output 3 audio mute off\r");
+            Assert.Equal(0, processor.Feedback("FB_COAXIAL_VOLUME_MUTE[3]"));
         }
 
         [Fact]

@@ -51,7 +51,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
         ushort VOLUME_KEY_STATE = 0;
         ushort M_VOLUME_UP_NUMBER = 0;
         ushort M_VOLUME_DOWM_NUMBER = 0;
-        ushort MUTE_FLAG = 0;
+        ushort [] MUTE_FLAG;
         ushort INPUTPROT_FB = 0;
         ushort OUTPUTPORT_FB = 0;
         ushort [] INPUTCONNTECT;
@@ -245,7 +245,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                     if ( Functions.TestForTrue ( Functions.BoolToInt (FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER ] .Value == 1))) 
                         { 
                         __context__.SourceCodeLine = 428;
-                        MUTE_FLAG = (ushort) ( 0 ) ; 
+                        MUTE_FLAG [ OUTPUT_NUMBER ]  = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 429;
                         FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER ]  .Value = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 430;
@@ -323,7 +323,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                     if ( Functions.TestForTrue ( Functions.BoolToInt (FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER ] .Value == 0))) 
                         { 
                         __context__.SourceCodeLine = 477;
-                        MUTE_FLAG = (ushort) ( 1 ) ; 
+                        MUTE_FLAG [ OUTPUT_NUMBER ]  = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 478;
                         FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER ]  .Value = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 479;
@@ -333,7 +333,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                     else 
                         { 
                         __context__.SourceCodeLine = 483;
-                        MUTE_FLAG = (ushort) ( 0 ) ; 
+                        MUTE_FLAG [ OUTPUT_NUMBER ]  = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 484;
                         FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER ]  .Value = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 485;
@@ -914,7 +914,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 799;
                 M_VOLUME_DOWM_NUMBER = (ushort) ( HHH ) ; 
                 __context__.SourceCodeLine = 800;
-                if ( Functions.TestForTrue ( Functions.BoolToInt( Functions.TestForTrue( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ HHH ].Value > 0))) || Functions.TestForTrue( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ HHH ].Value == 0))))))  
+                if ( Functions.TestForTrue ( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ HHH ].Value > 0))))  
                     { 
                     __context__.SourceCodeLine = 802;
                     MYMYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( HHH ) ) ; 
@@ -2334,7 +2334,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         __context__.SourceCodeLine = 1425;
                         HH7 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 2 ) ) ) ) ; 
                         __context__.SourceCodeLine = 1427;
-                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "mute on" , HH3 ) ) )
+                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "mute on" , HHH ) ) )
                             {
                             __context__.SourceCodeLine = 1427;
                             FB_COAXIAL_VOLUME_MUTE [ HH6] .Value = (ushort) ( 1 ) ; 
@@ -2343,7 +2343,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         else 
                             {
                             __context__.SourceCodeLine = 1429;
-                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "mute off" , HH3 ) ) )
+                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "mute off" , HHH ) ) )
                                 {
                                 __context__.SourceCodeLine = 1429;
                                 FB_COAXIAL_VOLUME_MUTE [ HH6] .Value = (ushort) ( 0 ) ; 
@@ -2361,7 +2361,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                 else 
                                     { 
                                     __context__.SourceCodeLine = 1435;
-                                    if ( Functions.TestForTrue ( Functions.BoolToInt (MUTE_FLAG == 0))) 
+                                    if ( Functions.TestForTrue ( Functions.BoolToInt (MUTE_FLAG[ HH6 ] == 0))) 
                                         {
                                         __context__.SourceCodeLine = 1435;
                                         FB_COAXIAL_VOLUME_MUTE [ HH6] .Value = (ushort) ( 0 ) ; 
@@ -2485,6 +2485,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             OUTPUTCONNTECT  = new ushort[ 9 ];
             HDBT_OUTPUTCONNTECT  = new ushort[ 9 ];
             SAVE_VOLUME_VALUE  = new ushort[ 9 ];
+            MUTE_FLAG  = new ushort[ 9 ];
             SAVE_PRESET = new DigitalInput( SAVE_PRESET__DigitalInput__, this );
             m_DigitalInputList.Add( SAVE_PRESET__DigitalInput__, SAVE_PRESET );
             
