@@ -47,16 +47,16 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
         const uint DATA_RX__AnalogSerialInput__ = 1;
         
         ushort POWER_FLAG = 0;
-        ushort BEEP_FLOG = 0;
+        ushort BEEP_FLAG = 0;
         ushort VOLUME_KEY_STATE = 0;
         ushort M_VOLUME_UP_NUMBER = 0;
-        ushort M_VOLUME_DOWM_NUMBER = 0;
+        ushort M_VOLUME_DOWN_NUMBER = 0;
         ushort [] MUTE_FLAG;
-        ushort INPUTPROT_FB = 0;
+        ushort INPUTPORT_FB = 0;
         ushort OUTPUTPORT_FB = 0;
-        ushort [] INPUTCONNTECT;
-        ushort [] OUTPUTCONNTECT;
-        ushort [] HDBT_OUTPUTCONNTECT;
+        ushort [] INPUTCONNECT;
+        ushort [] OUTPUTCONNECT;
+        ushort [] HDBT_OUTPUTCONNECT;
         ushort [] SAVE_VOLUME_VALUE;
         InOutArray<AnalogInput> HDMI_HDBT_AUDIO_SWITCH;
         InOutArray<AnalogInput> COAXIAL_AUDIO_SWITCH;
@@ -190,7 +190,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             __context__.SourceCodeLine = 382;
             POWER_FLAG = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 383;
-            BEEP_FLOG = (ushort) ( 0 ) ; 
+            BEEP_FLAG = (ushort) ( 0 ) ; 
             __context__.SourceCodeLine = 385;
             ushort __FN_FOREND_VAL__1 = (ushort)8;
             ushort __FN_FORSTART_VAL__1 = (ushort) ( 1 ) ;
@@ -229,14 +229,14 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             
             }
             
-        private void MYMYVOLUMECONTROL (  SplusExecutionContext __context__, ushort VOLUME_FLOG , ushort OUTPUT_NUMBER ) 
+        private void VOLUME_CONTROL (  SplusExecutionContext __context__, ushort VOLUME_ACTION , ushort OUTPUT_NUMBER ) 
             { 
             CrestronString HHHHH;
             HHHHH  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
             
             
             __context__.SourceCodeLine = 422;
-            switch ( VOLUME_FLOG )
+            switch ( VOLUME_ACTION )
             
                 { 
                 case 1 : 
@@ -365,7 +365,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             
             }
             
-        private void MYSYSTEMSTATE (  SplusExecutionContext __context__, ushort TYPE , ushort INPUT_PORT , ushort OUTPUT_MODE ) 
+        private void SEND_COMMAND (  SplusExecutionContext __context__, ushort TYPE , ushort PORT , ushort VALUE ) 
             { 
             CrestronString HHHH;
             HHHH  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
@@ -388,7 +388,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 2 : 
                     { 
                     __context__.SourceCodeLine = 519;
-                    MakeString ( HHHH , "s beep {0:d}!\x0D\x0A", (short)BEEP_FLOG) ; 
+                    MakeString ( HHHH , "s beep {0:d}!\x0D\x0A", (short)BEEP_FLAG) ; 
                     __context__.SourceCodeLine = 520;
                     DATA_TX  .UpdateValue ( HHHH  ) ; 
                     __context__.SourceCodeLine = 521;
@@ -419,7 +419,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 6 : 
                     { 
                     __context__.SourceCodeLine = 545;
-                    MakeString ( HHHH , "s in {0:d} av out {1:d}!\x0D", (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                    MakeString ( HHHH , "s in {0:d} av out {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 546;
                     DATA_TX  .UpdateValue ( HHHH  ) ; 
                     __context__.SourceCodeLine = 547;
@@ -429,7 +429,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 7 : 
                     { 
                     __context__.SourceCodeLine = 551;
-                    MakeString ( HHHH , "s hdmi {0:d} scaler {1:d}!\x0D", (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                    MakeString ( HHHH , "s hdmi {0:d} scaler {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 552;
                     DATA_TX  .UpdateValue ( HHHH  ) ; 
                     __context__.SourceCodeLine = 553;
@@ -439,16 +439,16 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 8 : 
                     {
                     __context__.SourceCodeLine = 557;
-                    if ( Functions.TestForTrue ( Functions.BoolToInt (OUTPUT_MODE == 1))) 
+                    if ( Functions.TestForTrue ( Functions.BoolToInt (VALUE == 1))) 
                         { 
                         __context__.SourceCodeLine = 558;
-                        MakeString ( HHHH , "s hdmi {0:d} arc {1:d}!\x0D", (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                        MakeString ( HHHH , "s hdmi {0:d} arc {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                         }
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 560;
-                        MakeString ( HHHH , "s hdmi {0:d} arc {1:d}!\x0D", (short)INPUT_PORT, (short)0) ; 
+                        MakeString ( HHHH , "s hdmi {0:d} arc {1:d}!\x0D", (short)PORT, (short)0) ; 
                         }
                     
                     __context__.SourceCodeLine = 561;
@@ -460,16 +460,16 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 9 : 
                     {
                     __context__.SourceCodeLine = 566;
-                    if ( Functions.TestForTrue ( Functions.BoolToInt (OUTPUT_MODE == 1))) 
+                    if ( Functions.TestForTrue ( Functions.BoolToInt (VALUE == 1))) 
                         { 
                         __context__.SourceCodeLine = 567;
-                        MakeString ( HHHH , "s hdmi {0:d} stream {1:d}!\x0D", (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                        MakeString ( HHHH , "s hdmi {0:d} stream {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                         }
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 569;
-                        MakeString ( HHHH , "s hdmi {0:d} stream {1:d}!\x0D", (short)INPUT_PORT, (short)0) ; 
+                        MakeString ( HHHH , "s hdmi {0:d} stream {1:d}!\x0D", (short)PORT, (short)0) ; 
                         }
                     
                     __context__.SourceCodeLine = 570;
@@ -481,7 +481,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 12 : 
                     { 
                     __context__.SourceCodeLine = 590;
-                    MakeString ( HHHH , "s out {0:d} audio from {1:d}!\x0D", (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                    MakeString ( HHHH , "s out {0:d} audio from {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 591;
                     DATA_TX  .UpdateValue ( HHHH  ) ; 
                     __context__.SourceCodeLine = 592;
@@ -491,7 +491,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 13 : 
                     { 
                     __context__.SourceCodeLine = 596;
-                    MakeString ( HHHH , "s coax_analog out {0:d} audio from {1:d}!\x0D", (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                    MakeString ( HHHH , "s coax_analog out {0:d} audio from {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 597;
                     DATA_TX  .UpdateValue ( HHHH  ) ; 
                     __context__.SourceCodeLine = 598;
@@ -501,16 +501,16 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 14 : 
                     {
                     __context__.SourceCodeLine = 602;
-                    if ( Functions.TestForTrue ( Functions.BoolToInt (OUTPUT_MODE == 1))) 
+                    if ( Functions.TestForTrue ( Functions.BoolToInt (VALUE == 1))) 
                         { 
                         __context__.SourceCodeLine = 603;
-                        MakeString ( HHHH , "s hdbt {0:d} arc {1:d}!\x0D", (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                        MakeString ( HHHH , "s hdbt {0:d} arc {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                         }
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 605;
-                        MakeString ( HHHH , "s hdbt {0:d} arc {1:d}!\x0D", (short)INPUT_PORT, (short)0) ; 
+                        MakeString ( HHHH , "s hdbt {0:d} arc {1:d}!\x0D", (short)PORT, (short)0) ; 
                         }
                     
                     __context__.SourceCodeLine = 606;
@@ -522,16 +522,16 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 15 : 
                     {
                     __context__.SourceCodeLine = 611;
-                    if ( Functions.TestForTrue ( Functions.BoolToInt (OUTPUT_MODE == 1))) 
+                    if ( Functions.TestForTrue ( Functions.BoolToInt (VALUE == 1))) 
                         { 
                         __context__.SourceCodeLine = 612;
-                        MakeString ( HHHH , "s hdbt {0:d} stream {1:d}!\x0D", (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                        MakeString ( HHHH , "s hdbt {0:d} stream {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                         }
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 614;
-                        MakeString ( HHHH , "s hdbt {0:d} stream {1:d}!\x0D", (short)INPUT_PORT, (short)0) ; 
+                        MakeString ( HHHH , "s hdbt {0:d} stream {1:d}!\x0D", (short)PORT, (short)0) ; 
                         }
                     
                     __context__.SourceCodeLine = 615;
@@ -543,7 +543,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 16 : 
                     { 
                     __context__.SourceCodeLine = 620;
-                    MakeString ( HHHH , "s hdbt {0:d} scaler {1:d}!\x0D", (short)INPUT_PORT, (short)OUTPUT_MODE) ; 
+                    MakeString ( HHHH , "s hdbt {0:d} scaler {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 621;
                     DATA_TX  .UpdateValue ( HHHH  ) ; 
                     __context__.SourceCodeLine = 622;
@@ -569,35 +569,35 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 { 
                 case 1 : 
                     __context__.SourceCodeLine = 635;
-                    FB_HDMI_SIGNALSOURCE_SWITCH [ 1] .Value = (ushort) ( INPUTPROT_FB ) ; 
+                    FB_HDMI_SIGNALSOURCE_SWITCH [ 1] .Value = (ushort) ( INPUTPORT_FB ) ; 
                     break ;
                 case 2 : 
                     __context__.SourceCodeLine = 637;
-                    FB_HDMI_SIGNALSOURCE_SWITCH [ 2] .Value = (ushort) ( INPUTPROT_FB ) ; 
+                    FB_HDMI_SIGNALSOURCE_SWITCH [ 2] .Value = (ushort) ( INPUTPORT_FB ) ; 
                     break ;
                 case 3 : 
                     __context__.SourceCodeLine = 639;
-                    FB_HDMI_SIGNALSOURCE_SWITCH [ 3] .Value = (ushort) ( INPUTPROT_FB ) ; 
+                    FB_HDMI_SIGNALSOURCE_SWITCH [ 3] .Value = (ushort) ( INPUTPORT_FB ) ; 
                     break ;
                 case 4 : 
                     __context__.SourceCodeLine = 641;
-                    FB_HDMI_SIGNALSOURCE_SWITCH [ 4] .Value = (ushort) ( INPUTPROT_FB ) ; 
+                    FB_HDMI_SIGNALSOURCE_SWITCH [ 4] .Value = (ushort) ( INPUTPORT_FB ) ; 
                     break ;
                 case 5 : 
                     __context__.SourceCodeLine = 643;
-                    FB_HDMI_SIGNALSOURCE_SWITCH [ 5] .Value = (ushort) ( INPUTPROT_FB ) ; 
+                    FB_HDMI_SIGNALSOURCE_SWITCH [ 5] .Value = (ushort) ( INPUTPORT_FB ) ; 
                     break ;
                 case 6 : 
                     __context__.SourceCodeLine = 645;
-                    FB_HDMI_SIGNALSOURCE_SWITCH [ 6] .Value = (ushort) ( INPUTPROT_FB ) ; 
+                    FB_HDMI_SIGNALSOURCE_SWITCH [ 6] .Value = (ushort) ( INPUTPORT_FB ) ; 
                     break ;
                 case 7 : 
                     __context__.SourceCodeLine = 647;
-                    FB_HDMI_SIGNALSOURCE_SWITCH [ 7] .Value = (ushort) ( INPUTPROT_FB ) ; 
+                    FB_HDMI_SIGNALSOURCE_SWITCH [ 7] .Value = (ushort) ( INPUTPORT_FB ) ; 
                     break ;
                 case 8 : 
                     __context__.SourceCodeLine = 649;
-                    FB_HDMI_SIGNALSOURCE_SWITCH [ 8] .Value = (ushort) ( INPUTPROT_FB ) ; 
+                    FB_HDMI_SIGNALSOURCE_SWITCH [ 8] .Value = (ushort) ( INPUTPORT_FB ) ; 
                     break ;
                 } 
             
@@ -702,7 +702,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 725;
                 Functions.Delay (  (int) ( 10 ) ) ; 
                 __context__.SourceCodeLine = 726;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 1 ), (ushort)( 0 ), (ushort)( 0 ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 1 ), (ushort)( 0 ), (ushort)( 0 ) ) ; 
                 
                 
                 }
@@ -721,22 +721,22 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 731;
-                if ( Functions.TestForTrue ( Functions.BoolToInt (BEEP_FLOG == 0))) 
+                if ( Functions.TestForTrue ( Functions.BoolToInt (BEEP_FLAG == 0))) 
                     { 
                     __context__.SourceCodeLine = 733;
-                    BEEP_FLOG = (ushort) ( 1 ) ; 
+                    BEEP_FLAG = (ushort) ( 1 ) ; 
                     } 
                 
                 else 
                     { 
                     __context__.SourceCodeLine = 737;
-                    BEEP_FLOG = (ushort) ( 0 ) ; 
+                    BEEP_FLAG = (ushort) ( 0 ) ; 
                     } 
                 
                 __context__.SourceCodeLine = 739;
                 Functions.Delay (  (int) ( 10 ) ) ; 
                 __context__.SourceCodeLine = 740;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 2 ), (ushort)( 0 ), (ushort)( 0 ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 2 ), (ushort)( 0 ), (ushort)( 0 ) ) ; 
                 
                 
                 }
@@ -755,7 +755,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 743;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 3 ), (ushort)( 0 ), (ushort)( 0 ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 3 ), (ushort)( 0 ), (ushort)( 0 ) ) ; 
                 
                 
                 }
@@ -774,7 +774,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
                 __context__.SourceCodeLine = 745;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 5 ), (ushort)( 0 ), (ushort)( 0 ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 5 ), (ushort)( 0 ), (ushort)( 0 ) ) ; 
                 
                 
                 }
@@ -800,7 +800,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             do 
                 { 
                 __context__.SourceCodeLine = 778;
-                MYMYVOLUMECONTROL (  __context__ , (ushort)( 1 ), (ushort)( M_VOLUME_UP_NUMBER ) ) ; 
+                VOLUME_CONTROL (  __context__ , (ushort)( 1 ), (ushort)( M_VOLUME_UP_NUMBER ) ) ; 
                 __context__.SourceCodeLine = 779;
                 Functions.Delay (  (int) ( 20 ) ) ; 
                 } 
@@ -831,7 +831,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 if ( Functions.TestForTrue ( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ HHH ].Value < 30))))  
                     { 
                     __context__.SourceCodeLine = 772;
-                    MYMYVOLUMECONTROL (  __context__ , (ushort)( 1 ), (ushort)( HHH ) ) ; 
+                    VOLUME_CONTROL (  __context__ , (ushort)( 1 ), (ushort)( HHH ) ) ; 
                     __context__.SourceCodeLine = 773;
                     VOLUME_KEY_STATE = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 774;
@@ -862,7 +862,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             do 
                 { 
                 __context__.SourceCodeLine = 808;
-                MYMYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( M_VOLUME_DOWM_NUMBER ) ) ; 
+                VOLUME_CONTROL (  __context__ , (ushort)( 2 ), (ushort)( M_VOLUME_DOWN_NUMBER ) ) ; 
                 __context__.SourceCodeLine = 809;
                 Functions.Delay (  (int) ( 20 ) ) ; 
                 } 
@@ -888,7 +888,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 788;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 789;
-                MYMYVOLUMECONTROL (  __context__ , (ushort)( 3 ), (ushort)( HHH ) ) ; 
+                VOLUME_CONTROL (  __context__ , (ushort)( 3 ), (ushort)( HHH ) ) ; 
                 
                 
                 }
@@ -912,12 +912,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 798;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 799;
-                M_VOLUME_DOWM_NUMBER = (ushort) ( HHH ) ; 
+                M_VOLUME_DOWN_NUMBER = (ushort) ( HHH ) ; 
                 __context__.SourceCodeLine = 800;
                 if ( Functions.TestForTrue ( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ HHH ].Value > 0))))  
                     { 
                     __context__.SourceCodeLine = 802;
-                    MYMYVOLUMECONTROL (  __context__ , (ushort)( 2 ), (ushort)( HHH ) ) ; 
+                    VOLUME_CONTROL (  __context__ , (ushort)( 2 ), (ushort)( HHH ) ) ; 
                     __context__.SourceCodeLine = 803;
                     VOLUME_KEY_STATE = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 804;
@@ -988,7 +988,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 832;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 833;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 6 ), (ushort)( HHH ), (ushort)( HDMI_SIGNALSOURCE_SWITCH[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 6 ), (ushort)( HHH ), (ushort)( HDMI_SIGNALSOURCE_SWITCH[ HHH ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1012,7 +1012,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 840;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 841;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 8 ), (ushort)( HHH ), (ushort)( HDMI_OUTPUT_ARC[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 8 ), (ushort)( HHH ), (ushort)( HDMI_OUTPUT_ARC[ HHH ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1036,7 +1036,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 847;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 848;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 9 ), (ushort)( HHH ), (ushort)( HDMI_OUTPUT_STREAM[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 9 ), (ushort)( HHH ), (ushort)( HDMI_OUTPUT_STREAM[ HHH ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1060,7 +1060,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 854;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 855;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 7 ), (ushort)( HHH ), (ushort)( HDMI_OUTPUT_SCALER[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 7 ), (ushort)( HHH ), (ushort)( HDMI_OUTPUT_SCALER[ HHH ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1084,7 +1084,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 862;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 863;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 14 ), (ushort)( HHH ), (ushort)( HDBT_OUTPUT_ARC[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 14 ), (ushort)( HHH ), (ushort)( HDBT_OUTPUT_ARC[ HHH ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1108,7 +1108,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 868;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 869;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 15 ), (ushort)( HHH ), (ushort)( HDBT_OUTPUT_STREAM[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 15 ), (ushort)( HHH ), (ushort)( HDBT_OUTPUT_STREAM[ HHH ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1132,7 +1132,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 875;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 876;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 16 ), (ushort)( HHH ), (ushort)( HDBT_OUTPUT_SCALER[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 16 ), (ushort)( HHH ), (ushort)( HDBT_OUTPUT_SCALER[ HHH ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1156,7 +1156,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 893;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 894;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 12 ), (ushort)( HHH ), (ushort)( HDMI_HDBT_AUDIO_SWITCH[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 12 ), (ushort)( HHH ), (ushort)( HDMI_HDBT_AUDIO_SWITCH[ HHH ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1180,7 +1180,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 __context__.SourceCodeLine = 908;
                 HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 909;
-                MYSYSTEMSTATE (  __context__ , (ushort)( 13 ), (ushort)( HHH ), (ushort)( COAXIAL_AUDIO_SWITCH[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 13 ), (ushort)( HHH ), (ushort)( COAXIAL_AUDIO_SWITCH[ HHH ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1309,7 +1309,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             if ( Functions.TestForTrue ( Functions.FindNoCase ( "beep on" , HHH ) ) )
                                 { 
                                 __context__.SourceCodeLine = 989;
-                                BEEP_FLOG = (ushort) ( 1 ) ; 
+                                BEEP_FLAG = (ushort) ( 1 ) ; 
                                 __context__.SourceCodeLine = 990;
                                 FB_SYSTEM_BEEP  .Value = (ushort) ( 1 ) ; 
                                 } 
@@ -1320,7 +1320,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                 if ( Functions.TestForTrue ( Functions.FindNoCase ( "beep off" , HHH ) ) )
                                     { 
                                     __context__.SourceCodeLine = 994;
-                                    BEEP_FLOG = (ushort) ( 0 ) ; 
+                                    BEEP_FLAG = (ushort) ( 0 ) ; 
                                     __context__.SourceCodeLine = 995;
                                     FB_SYSTEM_BEEP  .Value = (ushort) ( 0 ) ; 
                                     } 
@@ -1347,7 +1347,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                         __context__.SourceCodeLine = 1014;
                                         FB_HDMI_INPUT_STATE [ HH5] .Value = (ushort) ( 1 ) ; 
                                         __context__.SourceCodeLine = 1015;
-                                        INPUTCONNTECT [ HH5 ]  = (ushort) ( 1 ) ; 
+                                        INPUTCONNECT [ HH5 ]  = (ushort) ( 1 ) ; 
                                         } 
                                     
                                     else 
@@ -1358,7 +1358,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                             __context__.SourceCodeLine = 1019;
                                             FB_HDMI_INPUT_STATE [ HH5] .Value = (ushort) ( 0 ) ; 
                                             __context__.SourceCodeLine = 1020;
-                                            INPUTCONNTECT [ HH5 ]  = (ushort) ( 0 ) ; 
+                                            INPUTCONNECT [ HH5 ]  = (ushort) ( 0 ) ; 
                                             } 
                                         
                                         }
@@ -1378,7 +1378,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                         __context__.SourceCodeLine = 1035;
                                         FB_HDMI_OUTPUT_STATE [ HH6] .Value = (ushort) ( 1 ) ; 
                                         __context__.SourceCodeLine = 1036;
-                                        OUTPUTCONNTECT [ HH6 ]  = (ushort) ( 1 ) ; 
+                                        OUTPUTCONNECT [ HH6 ]  = (ushort) ( 1 ) ; 
                                         } 
                                     
                                     else 
@@ -1389,7 +1389,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                             __context__.SourceCodeLine = 1040;
                                             FB_HDMI_OUTPUT_STATE [ HH6] .Value = (ushort) ( 0 ) ; 
                                             __context__.SourceCodeLine = 1041;
-                                            OUTPUTCONNTECT [ HH6 ]  = (ushort) ( 0 ) ; 
+                                            OUTPUTCONNECT [ HH6 ]  = (ushort) ( 0 ) ; 
                                             } 
                                         
                                         }
@@ -1409,7 +1409,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                         __context__.SourceCodeLine = 1055;
                                         FB_HDBT_OUTPUT_STATE [ HH6] .Value = (ushort) ( 1 ) ; 
                                         __context__.SourceCodeLine = 1056;
-                                        HDBT_OUTPUTCONNTECT [ HH6 ]  = (ushort) ( 1 ) ; 
+                                        HDBT_OUTPUTCONNECT [ HH6 ]  = (ushort) ( 1 ) ; 
                                         } 
                                     
                                     else 
@@ -1420,7 +1420,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                             __context__.SourceCodeLine = 1060;
                                             FB_HDBT_OUTPUT_STATE [ HH6] .Value = (ushort) ( 0 ) ; 
                                             __context__.SourceCodeLine = 1061;
-                                            HDBT_OUTPUTCONNTECT [ HH6 ]  = (ushort) ( 0 ) ; 
+                                            HDBT_OUTPUTCONNECT [ HH6 ]  = (ushort) ( 0 ) ; 
                                             } 
                                         
                                         }
@@ -1437,13 +1437,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                     __context__.SourceCodeLine = 1073;
                                     HH  .UpdateValue ( Functions.Right ( HHH ,  (int) ( 14 ) )  ) ; 
                                     __context__.SourceCodeLine = 1074;
-                                    INPUTPROT_FB = (ushort) ( Functions.Atoi( Functions.Left( HH , (int) ( 1 ) ) ) ) ; 
+                                    INPUTPORT_FB = (ushort) ( Functions.Atoi( Functions.Left( HH , (int) ( 1 ) ) ) ) ; 
                                     __context__.SourceCodeLine = 1076;
                                     HH  .UpdateValue ( Functions.Right ( HHH ,  (int) ( 2 ) )  ) ; 
                                     __context__.SourceCodeLine = 1077;
                                     OUTPUTPORT_FB = (ushort) ( Functions.Atoi( HH ) ) ; 
                                     __context__.SourceCodeLine = 1086;
-                                    switch ( INPUTPROT_FB )
+                                    switch ( INPUTPORT_FB )
                                         
                                         { 
                                         case 1 : 
@@ -2481,9 +2481,9 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             SocketInfo __socketinfo__ = new SocketInfo( 1, this );
             InitialParametersClass.ResolveHostName = __socketinfo__.ResolveHostName;
             _SplusNVRAM = new SplusNVRAM( this );
-            INPUTCONNTECT  = new ushort[ 9 ];
-            OUTPUTCONNTECT  = new ushort[ 9 ];
-            HDBT_OUTPUTCONNTECT  = new ushort[ 9 ];
+            INPUTCONNECT  = new ushort[ 9 ];
+            OUTPUTCONNECT  = new ushort[ 9 ];
+            HDBT_OUTPUTCONNECT  = new ushort[ 9 ];
             SAVE_VOLUME_VALUE  = new ushort[ 9 ];
             MUTE_FLAG  = new ushort[ 9 ];
             SAVE_PRESET = new DigitalInput( SAVE_PRESET__DigitalInput__, this );
