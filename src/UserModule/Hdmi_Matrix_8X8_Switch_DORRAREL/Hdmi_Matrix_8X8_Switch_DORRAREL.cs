@@ -180,7 +180,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             
         private void RESTORE_SETTING (  SplusExecutionContext __context__ ) 
             { 
-            ushort HH = 0;
+            ushort PORT = 0;
             
             
             __context__.SourceCodeLine = 380;
@@ -194,36 +194,36 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             __context__.SourceCodeLine = 385;
             ushort __FN_FOREND_VAL__1 = (ushort)8;
             ushort __FN_FORSTART_VAL__1 = (ushort) ( 1 ) ;
-            for ( HH  = __FN_FORSTART_VAL__1; (HH  >= __FN_FORSTART_VAL__1) && (HH  <= __FN_FOREND_VAL__1) ; HH  += (ushort)(1) ) 
+            for ( PORT  = __FN_FORSTART_VAL__1; (PORT  >= __FN_FORSTART_VAL__1) && (PORT  <= __FN_FOREND_VAL__1) ; PORT  += (ushort)(1) ) 
                 { 
                 __context__.SourceCodeLine = 387;
-                FB_HDMI_SIGNALSOURCE_SWITCH [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_HDMI_SIGNALSOURCE_SWITCH [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 389;
-                FB_HDMI_INPUT_STATE [ HH]  .Value = (ushort) ( 0 ) ; 
+                FB_HDMI_INPUT_STATE [ PORT]  .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 390;
-                FB_HDMI_OUTPUT_STATE [ HH]  .Value = (ushort) ( 0 ) ; 
+                FB_HDMI_OUTPUT_STATE [ PORT]  .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 391;
-                FB_HDBT_OUTPUT_STATE [ HH]  .Value = (ushort) ( 0 ) ; 
+                FB_HDBT_OUTPUT_STATE [ PORT]  .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 393;
-                FB_COAXIAL_VOLUME_MUTE [ HH]  .Value = (ushort) ( 0 ) ; 
+                FB_COAXIAL_VOLUME_MUTE [ PORT]  .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 394;
-                FB_SLIDER_VOLUME_SET [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_SLIDER_VOLUME_SET [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 396;
-                FB_HDMI_OUTPUT_ARC [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_HDMI_OUTPUT_ARC [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 397;
-                FB_HDMI_OUTPUT_STREAM [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_HDMI_OUTPUT_STREAM [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 398;
-                FB_HDMI_OUTPUT_SCALER [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_HDMI_OUTPUT_SCALER [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 400;
-                FB_HDBT_OUTPUT_ARC [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_HDBT_OUTPUT_ARC [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 401;
-                FB_HDBT_OUTPUT_STREAM [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_HDBT_OUTPUT_STREAM [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 402;
-                FB_HDBT_OUTPUT_SCALER [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_HDBT_OUTPUT_SCALER [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 404;
-                FB_HDMI_HDBT_AUDIO_SWITCH [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_HDMI_HDBT_AUDIO_SWITCH [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 405;
-                FB_COAXIAL_AUDIO_SWITCH [ HH] .Value = (ushort) ( 0 ) ; 
+                FB_COAXIAL_AUDIO_SWITCH [ PORT] .Value = (ushort) ( 0 ) ; 
                 __context__.SourceCodeLine = 385;
                 } 
             
@@ -231,8 +231,8 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             
         private void VOLUME_CONTROL (  SplusExecutionContext __context__, ushort VOLUME_ACTION , ushort OUTPUT_NUMBER ) 
             { 
-            CrestronString HHHHH;
-            HHHHH  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
+            CrestronString COMMAND;
+            COMMAND  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
             
             
             __context__.SourceCodeLine = 422;
@@ -249,16 +249,16 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         __context__.SourceCodeLine = 429;
                         FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER ]  .Value = (ushort) ( 0 ) ; 
                         __context__.SourceCodeLine = 430;
-                        MakeString ( HHHHH , "s coax_analog out {0:d} audio mute 0!\x0D", (short)OUTPUT_NUMBER) ; 
+                        MakeString ( COMMAND , "s coax_analog out {0:d} audio mute 0!\x0D", (short)OUTPUT_NUMBER) ; 
                         __context__.SourceCodeLine = 431;
-                        DATA_TX  .UpdateValue ( HHHHH  ) ; 
+                        DATA_TX  .UpdateValue ( COMMAND  ) ; 
                         __context__.SourceCodeLine = 433;
                         if ( Functions.TestForTrue ( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER ].Value <= 29))))  
                             {
                             __context__.SourceCodeLine = 435;
                             FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER] .Value = (ushort) ( (SAVE_VOLUME_VALUE [ OUTPUT_NUMBER ]  - 1 + 1) ) ; 
                             __context__.SourceCodeLine = 436;
-                            MakeString ( HHHHH , "s coax_analog out {0:d} audio vol {1:d}!\x0D", (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER] .Value) ; 
+                            MakeString ( COMMAND , "s coax_analog out {0:d} audio vol {1:d}!\x0D", (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER] .Value) ; 
                             }
                         
                         else 
@@ -266,11 +266,11 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             __context__.SourceCodeLine = 440;
                             FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER] .Value = (ushort) ( 30 ) ; 
                             __context__.SourceCodeLine = 441;
-                            MakeString ( HHHHH , "s coax_analog out {0:d} audio vol 30!\x0D", (short)OUTPUT_NUMBER) ; 
+                            MakeString ( COMMAND , "s coax_analog out {0:d} audio vol 30!\x0D", (short)OUTPUT_NUMBER) ; 
                             } 
                         
                         __context__.SourceCodeLine = 443;
-                        DATA_TX  .UpdateValue ( HHHHH  ) ; 
+                        DATA_TX  .UpdateValue ( COMMAND  ) ; 
                         } 
                     
                     else 
@@ -281,7 +281,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             __context__.SourceCodeLine = 449;
                             FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER] .Value = (ushort) ( (FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER ]  .Value + 1) ) ; 
                             __context__.SourceCodeLine = 450;
-                            MakeString ( HHHHH , "s coax_analog out {0:d} audio vol {1:d}!\x0D", (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER] .Value) ; 
+                            MakeString ( COMMAND , "s coax_analog out {0:d} audio vol {1:d}!\x0D", (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER] .Value) ; 
                             }
                         
                         else 
@@ -289,11 +289,11 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             __context__.SourceCodeLine = 454;
                             FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER] .Value = (ushort) ( 30 ) ; 
                             __context__.SourceCodeLine = 455;
-                            MakeString ( HHHHH , "s coax_analog out {0:d} audio vol 30!\x0D", (short)OUTPUT_NUMBER) ; 
+                            MakeString ( COMMAND , "s coax_analog out {0:d} audio vol 30!\x0D", (short)OUTPUT_NUMBER) ; 
                             } 
                         
                         __context__.SourceCodeLine = 457;
-                        DATA_TX  .UpdateValue ( HHHHH  ) ; 
+                        DATA_TX  .UpdateValue ( COMMAND  ) ; 
                         } 
                     
                     __context__.SourceCodeLine = 459;
@@ -308,11 +308,11 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         __context__.SourceCodeLine = 466;
                         FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER] .Value = (ushort) ( (FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER ]  .Value - 1) ) ; 
                         __context__.SourceCodeLine = 467;
-                        MakeString ( HHHHH , "s coax_analog out {0:d} audio vol {1:d}!\x0D", (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER] .Value) ; 
+                        MakeString ( COMMAND , "s coax_analog out {0:d} audio vol {1:d}!\x0D", (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER] .Value) ; 
                         }
                     
                     __context__.SourceCodeLine = 469;
-                    DATA_TX  .UpdateValue ( HHHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 470;
                     break ;
                     }
@@ -327,7 +327,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         __context__.SourceCodeLine = 478;
                         FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER ]  .Value = (ushort) ( 1 ) ; 
                         __context__.SourceCodeLine = 479;
-                        MakeString ( HHHHH , "s coax_analog out {0:d} audio mute 1!\x0D", (short)OUTPUT_NUMBER) ; 
+                        MakeString ( COMMAND , "s coax_analog out {0:d} audio mute 1!\x0D", (short)OUTPUT_NUMBER) ; 
                         } 
                     
                     else 
@@ -339,11 +339,11 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         __context__.SourceCodeLine = 485;
                         FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER] .Value = (ushort) ( SAVE_VOLUME_VALUE [ OUTPUT_NUMBER ] ) ; 
                         __context__.SourceCodeLine = 486;
-                        MakeString ( HHHHH , "s coax_analog out {0:d} audio mute 0!\x0D", (short)OUTPUT_NUMBER) ; 
+                        MakeString ( COMMAND , "s coax_analog out {0:d} audio mute 0!\x0D", (short)OUTPUT_NUMBER) ; 
                         } 
                     
                     __context__.SourceCodeLine = 488;
-                    DATA_TX  .UpdateValue ( HHHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 489;
                     break ;
                     } 
@@ -367,8 +367,8 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             
         private void SEND_COMMAND (  SplusExecutionContext __context__, ushort TYPE , ushort PORT , ushort VALUE ) 
             { 
-            CrestronString HHHH;
-            HHHH  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
+            CrestronString COMMAND;
+            COMMAND  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 255, this );
             
             
             __context__.SourceCodeLine = 509;
@@ -378,9 +378,9 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 1 : 
                     { 
                     __context__.SourceCodeLine = 513;
-                    MakeString ( HHHH , "s power {0:d}!\x0D\x0A", (short)POWER_FLAG) ; 
+                    MakeString ( COMMAND , "s power {0:d}!\x0D\x0A", (short)POWER_FLAG) ; 
                     __context__.SourceCodeLine = 514;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 515;
                     break ;
                     }
@@ -388,9 +388,9 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 2 : 
                     { 
                     __context__.SourceCodeLine = 519;
-                    MakeString ( HHHH , "s beep {0:d}!\x0D\x0A", (short)BEEP_FLAG) ; 
+                    MakeString ( COMMAND , "s beep {0:d}!\x0D\x0A", (short)BEEP_FLAG) ; 
                     __context__.SourceCodeLine = 520;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 521;
                     break ;
                     }
@@ -419,9 +419,9 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 6 : 
                     { 
                     __context__.SourceCodeLine = 545;
-                    MakeString ( HHHH , "s in {0:d} av out {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
+                    MakeString ( COMMAND , "s in {0:d} av out {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 546;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 547;
                     break ;
                     }
@@ -429,9 +429,9 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 7 : 
                     { 
                     __context__.SourceCodeLine = 551;
-                    MakeString ( HHHH , "s hdmi {0:d} scaler {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
+                    MakeString ( COMMAND , "s hdmi {0:d} scaler {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 552;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 553;
                     break ;
                     }
@@ -442,17 +442,17 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                     if ( Functions.TestForTrue ( Functions.BoolToInt (VALUE == 1))) 
                         { 
                         __context__.SourceCodeLine = 558;
-                        MakeString ( HHHH , "s hdmi {0:d} arc {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
+                        MakeString ( COMMAND , "s hdmi {0:d} arc {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                         }
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 560;
-                        MakeString ( HHHH , "s hdmi {0:d} arc {1:d}!\x0D", (short)PORT, (short)0) ; 
+                        MakeString ( COMMAND , "s hdmi {0:d} arc {1:d}!\x0D", (short)PORT, (short)0) ; 
                         }
                     
                     __context__.SourceCodeLine = 561;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 562;
                     break ;
                     }
@@ -463,17 +463,17 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                     if ( Functions.TestForTrue ( Functions.BoolToInt (VALUE == 1))) 
                         { 
                         __context__.SourceCodeLine = 567;
-                        MakeString ( HHHH , "s hdmi {0:d} stream {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
+                        MakeString ( COMMAND , "s hdmi {0:d} stream {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                         }
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 569;
-                        MakeString ( HHHH , "s hdmi {0:d} stream {1:d}!\x0D", (short)PORT, (short)0) ; 
+                        MakeString ( COMMAND , "s hdmi {0:d} stream {1:d}!\x0D", (short)PORT, (short)0) ; 
                         }
                     
                     __context__.SourceCodeLine = 570;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 571;
                     break ;
                     }
@@ -481,9 +481,9 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 12 : 
                     { 
                     __context__.SourceCodeLine = 590;
-                    MakeString ( HHHH , "s out {0:d} audio from {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
+                    MakeString ( COMMAND , "s out {0:d} audio from {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 591;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 592;
                     break ;
                     }
@@ -491,9 +491,9 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 13 : 
                     { 
                     __context__.SourceCodeLine = 596;
-                    MakeString ( HHHH , "s coax_analog out {0:d} audio from {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
+                    MakeString ( COMMAND , "s coax_analog out {0:d} audio from {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 597;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 598;
                     break ;
                     }
@@ -504,17 +504,17 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                     if ( Functions.TestForTrue ( Functions.BoolToInt (VALUE == 1))) 
                         { 
                         __context__.SourceCodeLine = 603;
-                        MakeString ( HHHH , "s hdbt {0:d} arc {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
+                        MakeString ( COMMAND , "s hdbt {0:d} arc {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                         }
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 605;
-                        MakeString ( HHHH , "s hdbt {0:d} arc {1:d}!\x0D", (short)PORT, (short)0) ; 
+                        MakeString ( COMMAND , "s hdbt {0:d} arc {1:d}!\x0D", (short)PORT, (short)0) ; 
                         }
                     
                     __context__.SourceCodeLine = 606;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 607;
                     break ;
                     }
@@ -525,17 +525,17 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                     if ( Functions.TestForTrue ( Functions.BoolToInt (VALUE == 1))) 
                         { 
                         __context__.SourceCodeLine = 612;
-                        MakeString ( HHHH , "s hdbt {0:d} stream {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
+                        MakeString ( COMMAND , "s hdbt {0:d} stream {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                         }
                     
                     else 
                         { 
                         __context__.SourceCodeLine = 614;
-                        MakeString ( HHHH , "s hdbt {0:d} stream {1:d}!\x0D", (short)PORT, (short)0) ; 
+                        MakeString ( COMMAND , "s hdbt {0:d} stream {1:d}!\x0D", (short)PORT, (short)0) ; 
                         }
                     
                     __context__.SourceCodeLine = 615;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 616;
                     break ;
                     }
@@ -543,9 +543,9 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                 case 16 : 
                     { 
                     __context__.SourceCodeLine = 620;
-                    MakeString ( HHHH , "s hdbt {0:d} scaler {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
+                    MakeString ( COMMAND , "s hdbt {0:d} scaler {1:d}!\x0D", (short)PORT, (short)VALUE) ; 
                     __context__.SourceCodeLine = 621;
-                    DATA_TX  .UpdateValue ( HHHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     __context__.SourceCodeLine = 622;
                     break ;
                     }
@@ -820,18 +820,18 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 768;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 769;
-                M_VOLUME_UP_NUMBER = (ushort) ( HHH ) ; 
+                M_VOLUME_UP_NUMBER = (ushort) ( OUTPUT_NUMBER ) ; 
                 __context__.SourceCodeLine = 770;
-                if ( Functions.TestForTrue ( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ HHH ].Value < 30))))  
+                if ( Functions.TestForTrue ( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER ].Value < 30))))  
                     { 
                     __context__.SourceCodeLine = 772;
-                    VOLUME_CONTROL (  __context__ , (ushort)( 1 ), (ushort)( HHH ) ) ; 
+                    VOLUME_CONTROL (  __context__ , (ushort)( 1 ), (ushort)( OUTPUT_NUMBER ) ) ; 
                     __context__.SourceCodeLine = 773;
                     VOLUME_KEY_STATE = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 774;
@@ -882,13 +882,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 788;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 789;
-                VOLUME_CONTROL (  __context__ , (ushort)( 3 ), (ushort)( HHH ) ) ; 
+                VOLUME_CONTROL (  __context__ , (ushort)( 3 ), (ushort)( OUTPUT_NUMBER ) ) ; 
                 
                 
                 }
@@ -906,18 +906,18 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 798;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 799;
-                M_VOLUME_DOWN_NUMBER = (ushort) ( HHH ) ; 
+                M_VOLUME_DOWN_NUMBER = (ushort) ( OUTPUT_NUMBER ) ; 
                 __context__.SourceCodeLine = 800;
-                if ( Functions.TestForTrue ( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ HHH ].Value > 0))))  
+                if ( Functions.TestForTrue ( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER ].Value > 0))))  
                     { 
                     __context__.SourceCodeLine = 802;
-                    VOLUME_CONTROL (  __context__ , (ushort)( 2 ), (ushort)( HHH ) ) ; 
+                    VOLUME_CONTROL (  __context__ , (ushort)( 2 ), (ushort)( OUTPUT_NUMBER ) ) ; 
                     __context__.SourceCodeLine = 803;
                     VOLUME_KEY_STATE = (ushort) ( 1 ) ; 
                     __context__.SourceCodeLine = 804;
@@ -982,13 +982,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 832;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 833;
-                SEND_COMMAND (  __context__ , (ushort)( 6 ), (ushort)( HHH ), (ushort)( HDMI_SIGNALSOURCE_SWITCH[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 6 ), (ushort)( OUTPUT_NUMBER ), (ushort)( HDMI_SIGNALSOURCE_SWITCH[ OUTPUT_NUMBER ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1006,13 +1006,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 840;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 841;
-                SEND_COMMAND (  __context__ , (ushort)( 8 ), (ushort)( HHH ), (ushort)( HDMI_OUTPUT_ARC[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 8 ), (ushort)( OUTPUT_NUMBER ), (ushort)( HDMI_OUTPUT_ARC[ OUTPUT_NUMBER ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1030,13 +1030,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 847;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 848;
-                SEND_COMMAND (  __context__ , (ushort)( 9 ), (ushort)( HHH ), (ushort)( HDMI_OUTPUT_STREAM[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 9 ), (ushort)( OUTPUT_NUMBER ), (ushort)( HDMI_OUTPUT_STREAM[ OUTPUT_NUMBER ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1054,13 +1054,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 854;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 855;
-                SEND_COMMAND (  __context__ , (ushort)( 7 ), (ushort)( HHH ), (ushort)( HDMI_OUTPUT_SCALER[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 7 ), (ushort)( OUTPUT_NUMBER ), (ushort)( HDMI_OUTPUT_SCALER[ OUTPUT_NUMBER ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1078,13 +1078,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 862;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 863;
-                SEND_COMMAND (  __context__ , (ushort)( 14 ), (ushort)( HHH ), (ushort)( HDBT_OUTPUT_ARC[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 14 ), (ushort)( OUTPUT_NUMBER ), (ushort)( HDBT_OUTPUT_ARC[ OUTPUT_NUMBER ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1102,13 +1102,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 868;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 869;
-                SEND_COMMAND (  __context__ , (ushort)( 15 ), (ushort)( HHH ), (ushort)( HDBT_OUTPUT_STREAM[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 15 ), (ushort)( OUTPUT_NUMBER ), (ushort)( HDBT_OUTPUT_STREAM[ OUTPUT_NUMBER ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1126,13 +1126,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 875;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 876;
-                SEND_COMMAND (  __context__ , (ushort)( 16 ), (ushort)( HHH ), (ushort)( HDBT_OUTPUT_SCALER[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 16 ), (ushort)( OUTPUT_NUMBER ), (ushort)( HDBT_OUTPUT_SCALER[ OUTPUT_NUMBER ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1150,13 +1150,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 893;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 894;
-                SEND_COMMAND (  __context__ , (ushort)( 12 ), (ushort)( HHH ), (ushort)( HDMI_HDBT_AUDIO_SWITCH[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 12 ), (ushort)( OUTPUT_NUMBER ), (ushort)( HDMI_HDBT_AUDIO_SWITCH[ OUTPUT_NUMBER ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1174,13 +1174,13 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort HHH = 0;
+                ushort OUTPUT_NUMBER = 0;
                 
                 
                 __context__.SourceCodeLine = 908;
-                HHH = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 909;
-                SEND_COMMAND (  __context__ , (ushort)( 13 ), (ushort)( HHH ), (ushort)( COAXIAL_AUDIO_SWITCH[ HHH ] .UshortValue ) ) ; 
+                SEND_COMMAND (  __context__ , (ushort)( 13 ), (ushort)( OUTPUT_NUMBER ), (ushort)( COAXIAL_AUDIO_SWITCH[ OUTPUT_NUMBER ] .UshortValue ) ) ; 
                 
                 
                 }
@@ -1198,22 +1198,22 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                ushort JJJ = 0;
-                CrestronString HHH;
-                HHH  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
+                ushort OUTPUT_NUMBER = 0;
+                CrestronString COMMAND;
+                COMMAND  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 64, this );
                 
                 
                 __context__.SourceCodeLine = 918;
-                JJJ = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
+                OUTPUT_NUMBER = (ushort) (Functions.GetLastModifiedArrayIndex( __SignalEventArg__ )) ; 
                 __context__.SourceCodeLine = 919;
-                FB_SLIDER_VOLUME_SET [ JJJ] .Value = (ushort) ( SLIDER_VOLUME_SET[ JJJ ] .UshortValue ) ; 
+                FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER] .Value = (ushort) ( SLIDER_VOLUME_SET[ OUTPUT_NUMBER ] .UshortValue ) ; 
                 __context__.SourceCodeLine = 920;
-                if ( Functions.TestForTrue ( Functions.BoolToInt (FB_COAXIAL_VOLUME_MUTE [ JJJ ] .Value == 0))) 
+                if ( Functions.TestForTrue ( Functions.BoolToInt (FB_COAXIAL_VOLUME_MUTE [ OUTPUT_NUMBER ] .Value == 0))) 
                     { 
                     __context__.SourceCodeLine = 922;
-                    MakeString ( HHH , "s coax_analog out {0:d} audio vol {1:d}!\x0D", (short)JJJ, (short)FB_SLIDER_VOLUME_SET[ JJJ] .Value) ; 
+                    MakeString ( COMMAND , "s coax_analog out {0:d} audio vol {1:d}!\x0D", (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER] .Value) ; 
                     __context__.SourceCodeLine = 923;
-                    DATA_TX  .UpdateValue ( HHH  ) ; 
+                    DATA_TX  .UpdateValue ( COMMAND  ) ; 
                     } 
                 
                 
