@@ -1232,29 +1232,29 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
             try
             {
                 SplusExecutionContext __context__ = SplusThreadStartCode(__SignalEventArg__);
-                CrestronString HHH;
+                CrestronString REPLY;
                 CrestronString HH;
                 ushort [] HH2 = new ushort[ 4 ];
-                CrestronString HH3;
-                CrestronString HH4;
+                CrestronString OUTPUT_PREFIX;
+                CrestronString VOLUME_PREFIX;
                 ushort HH5 = 0;
                 ushort HH6 = 0;
                 ushort HH7 = 0;
                 
                 
-                HHH  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 512, this );
+                REPLY  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 512, this );
                 HH  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 512, this );
-                HH3  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 32, this );
-                HH4  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 32, this );
+                OUTPUT_PREFIX  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 32, this );
+                VOLUME_PREFIX  = new CrestronString( Crestron.Logos.SplusObjects.CrestronStringEncoding.eEncodingASCII, 32, this );
                 
                 
                 __context__.SourceCodeLine = 953;
                 while ( Functions.TestForTrue ( Functions.FindNoCase ( "\x0D" , DATA_RX ) ) )
                     { 
                     __context__.SourceCodeLine = 956;
-                    HHH  .UpdateValue ( Functions.Remove ( "\x0D" , DATA_RX )  ) ; 
+                    REPLY  .UpdateValue ( Functions.Remove ( "\x0D" , DATA_RX )  ) ; 
                     __context__.SourceCodeLine = 959;
-                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "Initialization Finished" , HHH ) ) )
+                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "Initialization Finished" , REPLY ) ) )
                         { 
                         __context__.SourceCodeLine = 961;
                         Functions.Delay (  (int) ( 1300 ) ) ; 
@@ -1263,7 +1263,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         } 
                     
                     __context__.SourceCodeLine = 965;
-                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "Reboot..." , HHH ) ) )
+                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "Reboot..." , REPLY ) ) )
                         { 
                         __context__.SourceCodeLine = 967;
                         RESTORE_SETTING (  __context__  ) ; 
@@ -1272,10 +1272,10 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         } 
                     
                     __context__.SourceCodeLine = 971;
-                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "power " , HHH ) ) )
+                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "power " , REPLY ) ) )
                         { 
                         __context__.SourceCodeLine = 973;
-                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "power on" , HHH ) ) )
+                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "power on" , REPLY ) ) )
                             { 
                             __context__.SourceCodeLine = 975;
                             POWER_FLAG = (ushort) ( 1 ) ; 
@@ -1286,7 +1286,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         else 
                             { 
                             __context__.SourceCodeLine = 978;
-                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "power off" , HHH ) ) )
+                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "power off" , REPLY ) ) )
                                 { 
                                 __context__.SourceCodeLine = 980;
                                 POWER_FLAG = (ushort) ( 0 ) ; 
@@ -1303,10 +1303,10 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                     else 
                         {
                         __context__.SourceCodeLine = 985;
-                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "beep " , HHH ) ) )
+                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "beep " , REPLY ) ) )
                             { 
                             __context__.SourceCodeLine = 987;
-                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "beep on" , HHH ) ) )
+                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "beep on" , REPLY ) ) )
                                 { 
                                 __context__.SourceCodeLine = 989;
                                 BEEP_FLAG = (ushort) ( 1 ) ; 
@@ -1317,7 +1317,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             else 
                                 { 
                                 __context__.SourceCodeLine = 992;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "beep off" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "beep off" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 994;
                                     BEEP_FLAG = (ushort) ( 0 ) ; 
@@ -1332,17 +1332,17 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         else 
                             {
                             __context__.SourceCodeLine = 1000;
-                            if ( Functions.TestForTrue ( Functions.BoolToInt( Functions.TestForTrue( Functions.FindNoCase( "connect" , HHH )) || Functions.TestForTrue( Functions.FindNoCase( "disconnect" , HHH )))) ) 
+                            if ( Functions.TestForTrue ( Functions.BoolToInt( Functions.TestForTrue( Functions.FindNoCase( "connect" , REPLY )) || Functions.TestForTrue( Functions.FindNoCase( "disconnect" , REPLY )))) ) 
                                 {
                                 __context__.SourceCodeLine = 1008;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdmi input" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdmi input" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 1010;
-                                    HH  .UpdateValue ( Functions.Remove ( "hdmi input " , HHH )  ) ; 
+                                    HH  .UpdateValue ( Functions.Remove ( "hdmi input " , REPLY )  ) ; 
                                     __context__.SourceCodeLine = 1011;
-                                    HH5 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                    HH5 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                     __context__.SourceCodeLine = 1012;
-                                    if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( HHH , (int) ( 4 ) , (int) ( 3 ) ) == "con"))) 
+                                    if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( REPLY , (int) ( 4 ) , (int) ( 3 ) ) == "con"))) 
                                         { 
                                         __context__.SourceCodeLine = 1014;
                                         FB_HDMI_INPUT_STATE [ HH5] .Value = (ushort) ( 1 ) ; 
@@ -1353,7 +1353,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                     else 
                                         { 
                                         __context__.SourceCodeLine = 1017;
-                                        if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( HHH , (int) ( 4 ) , (int) ( 3 ) ) == "dis"))) 
+                                        if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( REPLY , (int) ( 4 ) , (int) ( 3 ) ) == "dis"))) 
                                             { 
                                             __context__.SourceCodeLine = 1019;
                                             FB_HDMI_INPUT_STATE [ HH5] .Value = (ushort) ( 0 ) ; 
@@ -1366,14 +1366,14 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                     } 
                                 
                                 __context__.SourceCodeLine = 1029;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdmi output" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdmi output" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 1031;
-                                    HH  .UpdateValue ( Functions.Remove ( "hdmi output " , HHH )  ) ; 
+                                    HH  .UpdateValue ( Functions.Remove ( "hdmi output " , REPLY )  ) ; 
                                     __context__.SourceCodeLine = 1032;
-                                    HH6 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                    HH6 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                     __context__.SourceCodeLine = 1033;
-                                    if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( HHH , (int) ( 4 ) , (int) ( 3 ) ) == "con"))) 
+                                    if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( REPLY , (int) ( 4 ) , (int) ( 3 ) ) == "con"))) 
                                         { 
                                         __context__.SourceCodeLine = 1035;
                                         FB_HDMI_OUTPUT_STATE [ HH6] .Value = (ushort) ( 1 ) ; 
@@ -1384,7 +1384,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                     else 
                                         { 
                                         __context__.SourceCodeLine = 1038;
-                                        if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( HHH , (int) ( 4 ) , (int) ( 3 ) ) == "dis"))) 
+                                        if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( REPLY , (int) ( 4 ) , (int) ( 3 ) ) == "dis"))) 
                                             { 
                                             __context__.SourceCodeLine = 1040;
                                             FB_HDMI_OUTPUT_STATE [ HH6] .Value = (ushort) ( 0 ) ; 
@@ -1397,14 +1397,14 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                     } 
                                 
                                 __context__.SourceCodeLine = 1049;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdbt output" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdbt output" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 1051;
-                                    HH  .UpdateValue ( Functions.Remove ( "hdbt output " , HHH )  ) ; 
+                                    HH  .UpdateValue ( Functions.Remove ( "hdbt output " , REPLY )  ) ; 
                                     __context__.SourceCodeLine = 1052;
-                                    HH6 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                    HH6 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                     __context__.SourceCodeLine = 1053;
-                                    if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( HHH , (int) ( 4 ) , (int) ( 3 ) ) == "con"))) 
+                                    if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( REPLY , (int) ( 4 ) , (int) ( 3 ) ) == "con"))) 
                                         { 
                                         __context__.SourceCodeLine = 1055;
                                         FB_HDBT_OUTPUT_STATE [ HH6] .Value = (ushort) ( 1 ) ; 
@@ -1415,7 +1415,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                     else 
                                         { 
                                         __context__.SourceCodeLine = 1058;
-                                        if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( HHH , (int) ( 4 ) , (int) ( 3 ) ) == "dis"))) 
+                                        if ( Functions.TestForTrue ( Functions.BoolToInt (Functions.Mid( REPLY , (int) ( 4 ) , (int) ( 3 ) ) == "dis"))) 
                                             { 
                                             __context__.SourceCodeLine = 1060;
                                             FB_HDBT_OUTPUT_STATE [ HH6] .Value = (ushort) ( 0 ) ; 
@@ -1432,14 +1432,14 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             else 
                                 {
                                 __context__.SourceCodeLine = 1070;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "-> output " , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "-> output " , REPLY ) ) )
                                     {
                                     __context__.SourceCodeLine = 1073;
-                                    HH  .UpdateValue ( Functions.Right ( HHH ,  (int) ( 14 ) )  ) ; 
+                                    HH  .UpdateValue ( Functions.Right ( REPLY ,  (int) ( 14 ) )  ) ; 
                                     __context__.SourceCodeLine = 1074;
                                     INPUTPORT_FB = (ushort) ( Functions.Atoi( Functions.Left( HH , (int) ( 1 ) ) ) ) ; 
                                     __context__.SourceCodeLine = 1076;
-                                    HH  .UpdateValue ( Functions.Right ( HHH ,  (int) ( 2 ) )  ) ; 
+                                    HH  .UpdateValue ( Functions.Right ( REPLY ,  (int) ( 2 ) )  ) ; 
                                     __context__.SourceCodeLine = 1077;
                                     OUTPUTPORT_FB = (ushort) ( Functions.Atoi( HH ) ) ; 
                                     __context__.SourceCodeLine = 1086;
@@ -1497,19 +1497,19 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                 else 
                                     {
                                     __context__.SourceCodeLine = 1106;
-                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdmi/hdbt " , HHH ) ) )
+                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdmi/hdbt " , REPLY ) ) )
                                         { 
                                         __context__.SourceCodeLine = 1108;
-                                        HH  .UpdateValue ( Functions.Remove ( "hdmi/hdbt output " , HHH )  ) ; 
+                                        HH  .UpdateValue ( Functions.Remove ( "hdmi/hdbt output " , REPLY )  ) ; 
                                         __context__.SourceCodeLine = 1109;
-                                        HH5 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                        HH5 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                         __context__.SourceCodeLine = 1111;
-                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "default" , HHH ) ) )
+                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "default" , REPLY ) ) )
                                             { 
                                             __context__.SourceCodeLine = 1113;
-                                            HH  .UpdateValue ( Functions.Remove ( "hdmi/hdbt out" , HHH )  ) ; 
+                                            HH  .UpdateValue ( Functions.Remove ( "hdmi/hdbt out" , REPLY )  ) ; 
                                             __context__.SourceCodeLine = 1114;
-                                            HH5 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                            HH5 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                             __context__.SourceCodeLine = 1116;
                                             switch ( HH5 )
                                                 
@@ -1561,12 +1561,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                         else 
                                             {
                                             __context__.SourceCodeLine = 1128;
-                                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdmi input" , HHH ) ) )
+                                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdmi input" , REPLY ) ) )
                                                 { 
                                                 __context__.SourceCodeLine = 1130;
-                                                HH  .UpdateValue ( Functions.Remove ( "from hdmi input " , HHH )  ) ; 
+                                                HH  .UpdateValue ( Functions.Remove ( "from hdmi input " , REPLY )  ) ; 
                                                 __context__.SourceCodeLine = 1131;
-                                                HH2 [ 0 ] = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                                HH2 [ 0 ] = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                                 __context__.SourceCodeLine = 1133;
                                                 switch ( HH5 )
                                                     
@@ -1618,12 +1618,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                             else 
                                                 {
                                                 __context__.SourceCodeLine = 1145;
-                                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdmi out" , HHH ) ) )
+                                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdmi out" , REPLY ) ) )
                                                     { 
                                                     __context__.SourceCodeLine = 1147;
-                                                    HH  .UpdateValue ( Functions.Remove ( "from hdmi out " , HHH )  ) ; 
+                                                    HH  .UpdateValue ( Functions.Remove ( "from hdmi out " , REPLY )  ) ; 
                                                     __context__.SourceCodeLine = 1148;
-                                                    HH2 [ 1 ] = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                                    HH2 [ 1 ] = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                                     __context__.SourceCodeLine = 1150;
                                                     switch ( HH5 )
                                                         
@@ -1675,12 +1675,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                                 else 
                                                     {
                                                     __context__.SourceCodeLine = 1162;
-                                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdbt out" , HHH ) ) )
+                                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdbt out" , REPLY ) ) )
                                                         { 
                                                         __context__.SourceCodeLine = 1164;
-                                                        HH  .UpdateValue ( Functions.Remove ( "from hdbt out " , HHH )  ) ; 
+                                                        HH  .UpdateValue ( Functions.Remove ( "from hdbt out " , REPLY )  ) ; 
                                                         __context__.SourceCodeLine = 1165;
-                                                        HH2 [ 2 ] = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                                        HH2 [ 2 ] = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                                         __context__.SourceCodeLine = 1167;
                                                         switch ( HH5 )
                                                             
@@ -1732,12 +1732,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                                     else 
                                                         {
                                                         __context__.SourceCodeLine = 1179;
-                                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "from embed audio" , HHH ) ) )
+                                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "from embed audio" , REPLY ) ) )
                                                             { 
                                                             __context__.SourceCodeLine = 1181;
-                                                            HH  .UpdateValue ( Functions.Remove ( "from embed audio " , HHH )  ) ; 
+                                                            HH  .UpdateValue ( Functions.Remove ( "from embed audio " , REPLY )  ) ; 
                                                             __context__.SourceCodeLine = 1182;
-                                                            HH2 [ 3 ] = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                                            HH2 [ 3 ] = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                                             __context__.SourceCodeLine = 1184;
                                                             switch ( HH5 )
                                                                 
@@ -1799,14 +1799,14 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                     else 
                                         {
                                         __context__.SourceCodeLine = 1205;
-                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "coaxial_analog output" , HHH ) ) )
+                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "coaxial_analog output" , REPLY ) ) )
                                             { 
                                             __context__.SourceCodeLine = 1207;
-                                            HH  .UpdateValue ( Functions.Remove ( "coaxial_analog output " , HHH )  ) ; 
+                                            HH  .UpdateValue ( Functions.Remove ( "coaxial_analog output " , REPLY )  ) ; 
                                             __context__.SourceCodeLine = 1208;
-                                            HH5 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                            HH5 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                             __context__.SourceCodeLine = 1210;
-                                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "default" , HHH ) ) )
+                                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "default" , REPLY ) ) )
                                                 { 
                                                 __context__.SourceCodeLine = 1212;
                                                 switch ( HH5 )
@@ -1859,12 +1859,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                             else 
                                                 {
                                                 __context__.SourceCodeLine = 1224;
-                                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdmi input" , HHH ) ) )
+                                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdmi input" , REPLY ) ) )
                                                     { 
                                                     __context__.SourceCodeLine = 1226;
-                                                    HH  .UpdateValue ( Functions.Remove ( "from hdmi input " , HHH )  ) ; 
+                                                    HH  .UpdateValue ( Functions.Remove ( "from hdmi input " , REPLY )  ) ; 
                                                     __context__.SourceCodeLine = 1227;
-                                                    HH2 [ 0 ] = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                                    HH2 [ 0 ] = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                                     __context__.SourceCodeLine = 1229;
                                                     switch ( HH5 )
                                                         
@@ -1916,12 +1916,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                                 else 
                                                     {
                                                     __context__.SourceCodeLine = 1241;
-                                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdmi out" , HHH ) ) )
+                                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdmi out" , REPLY ) ) )
                                                         { 
                                                         __context__.SourceCodeLine = 1243;
-                                                        HH  .UpdateValue ( Functions.Remove ( "from hdmi out " , HHH )  ) ; 
+                                                        HH  .UpdateValue ( Functions.Remove ( "from hdmi out " , REPLY )  ) ; 
                                                         __context__.SourceCodeLine = 1244;
-                                                        HH2 [ 1 ] = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                                        HH2 [ 1 ] = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                                         __context__.SourceCodeLine = 1246;
                                                         switch ( HH5 )
                                                             
@@ -1973,12 +1973,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                                     else 
                                                         {
                                                         __context__.SourceCodeLine = 1258;
-                                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdbt out" , HHH ) ) )
+                                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "from hdbt out" , REPLY ) ) )
                                                             { 
                                                             __context__.SourceCodeLine = 1260;
-                                                            HH  .UpdateValue ( Functions.Remove ( "from hdbt out " , HHH )  ) ; 
+                                                            HH  .UpdateValue ( Functions.Remove ( "from hdbt out " , REPLY )  ) ; 
                                                             __context__.SourceCodeLine = 1261;
-                                                            HH2 [ 2 ] = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                                            HH2 [ 2 ] = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                                             __context__.SourceCodeLine = 1263;
                                                             switch ( HH5 )
                                                                 
@@ -2030,12 +2030,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                                         else 
                                                             {
                                                             __context__.SourceCodeLine = 1275;
-                                                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "from embed audio" , HHH ) ) )
+                                                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "from embed audio" , REPLY ) ) )
                                                                 { 
                                                                 __context__.SourceCodeLine = 1277;
-                                                                HH  .UpdateValue ( Functions.Remove ( "from embed audio " , HHH )  ) ; 
+                                                                HH  .UpdateValue ( Functions.Remove ( "from embed audio " , REPLY )  ) ; 
                                                                 __context__.SourceCodeLine = 1278;
-                                                                HH2 [ 3 ] = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                                                HH2 [ 3 ] = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                                                 __context__.SourceCodeLine = 1280;
                                                                 switch ( HH5 )
                                                                     
@@ -2105,17 +2105,17 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         }
                     
                     __context__.SourceCodeLine = 1294;
-                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdmi output " , HHH ) ) )
+                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdmi output " , REPLY ) ) )
                         { 
                         __context__.SourceCodeLine = 1302;
-                        if ( Functions.TestForTrue ( Functions.FindNoCase ( " mode" , HHH ) ) )
+                        if ( Functions.TestForTrue ( Functions.FindNoCase ( " mode" , REPLY ) ) )
                             { 
                             __context__.SourceCodeLine = 1304;
-                            HH  .UpdateValue ( Functions.Remove ( "set to" , HHH )  ) ; 
+                            HH  .UpdateValue ( Functions.Remove ( "set to" , REPLY )  ) ; 
                             __context__.SourceCodeLine = 1305;
                             HH6 = (ushort) ( Functions.Atoi( Functions.Right( HH , (int) ( 9 ) ) ) ) ; 
                             __context__.SourceCodeLine = 1306;
-                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "bypass mode" , HHH ) ) )
+                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "bypass mode" , REPLY ) ) )
                                 { 
                                 __context__.SourceCodeLine = 1308;
                                 FB_HDMI_OUTPUT_SCALER [ HH6] .Value = (ushort) ( 1 ) ; 
@@ -2124,7 +2124,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             else 
                                 { 
                                 __context__.SourceCodeLine = 1310;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "4k->1080p" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "4k->1080p" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 1312;
                                     FB_HDMI_OUTPUT_SCALER [ HH6] .Value = (ushort) ( 2 ) ; 
@@ -2133,7 +2133,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                 else 
                                     { 
                                     __context__.SourceCodeLine = 1314;
-                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "auto mode" , HHH ) ) )
+                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "auto mode" , REPLY ) ) )
                                         { 
                                         __context__.SourceCodeLine = 1316;
                                         FB_HDMI_OUTPUT_SCALER [ HH6] .Value = (ushort) ( 3 ) ; 
@@ -2148,14 +2148,14 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         else 
                             {
                             __context__.SourceCodeLine = 1323;
-                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "arc" , HHH ) ) )
+                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "arc" , REPLY ) ) )
                                 { 
                                 __context__.SourceCodeLine = 1325;
-                                HH  .UpdateValue ( Functions.Remove ( "arc" , HHH )  ) ; 
+                                HH  .UpdateValue ( Functions.Remove ( "arc" , REPLY )  ) ; 
                                 __context__.SourceCodeLine = 1326;
                                 HH6 = (ushort) ( Functions.Atoi( Functions.Right( HH , (int) ( 5 ) ) ) ) ; 
                                 __context__.SourceCodeLine = 1328;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( " on" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( " on" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 1330;
                                     FB_HDMI_OUTPUT_ARC [ HH6] .Value = (ushort) ( 1 ) ; 
@@ -2164,7 +2164,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                 else 
                                     { 
                                     __context__.SourceCodeLine = 1332;
-                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( " off" , HHH ) ) )
+                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( " off" , REPLY ) ) )
                                         { 
                                         __context__.SourceCodeLine = 1334;
                                         FB_HDMI_OUTPUT_ARC [ HH6] .Value = (ushort) ( 2 ) ; 
@@ -2177,15 +2177,15 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             else 
                                 {
                                 __context__.SourceCodeLine = 1342;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "stream" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "stream" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 1344;
-                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "Enable" , HHH , (int) ( 1 ) ) ) )
+                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "Enable" , REPLY , (int) ( 1 ) ) ) )
                                         { 
                                         __context__.SourceCodeLine = 1346;
-                                        HH  .UpdateValue ( Functions.Remove ( "output " , HHH , (int) ( 1 ) )  ) ; 
+                                        HH  .UpdateValue ( Functions.Remove ( "output " , REPLY , (int) ( 1 ) )  ) ; 
                                         __context__.SourceCodeLine = 1347;
-                                        HH6 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                        HH6 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                         __context__.SourceCodeLine = 1348;
                                         FB_HDMI_OUTPUT_STREAM [ HH6] .Value = (ushort) ( 1 ) ; 
                                         } 
@@ -2193,12 +2193,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                     else 
                                         { 
                                         __context__.SourceCodeLine = 1350;
-                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "Disable" , HHH , (int) ( 1 ) ) ) )
+                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "Disable" , REPLY , (int) ( 1 ) ) ) )
                                             { 
                                             __context__.SourceCodeLine = 1352;
-                                            HH  .UpdateValue ( Functions.Remove ( "output " , HHH , (int) ( 1 ) )  ) ; 
+                                            HH  .UpdateValue ( Functions.Remove ( "output " , REPLY , (int) ( 1 ) )  ) ; 
                                             __context__.SourceCodeLine = 1353;
-                                            HH6 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                            HH6 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                             __context__.SourceCodeLine = 1354;
                                             FB_HDMI_OUTPUT_STREAM [ HH6] .Value = (ushort) ( 2 ) ; 
                                             } 
@@ -2214,17 +2214,17 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         }
                     
                     __context__.SourceCodeLine = 1360;
-                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdbt output" , HHH ) ) )
+                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "hdbt output" , REPLY ) ) )
                         { 
                         __context__.SourceCodeLine = 1362;
-                        if ( Functions.TestForTrue ( Functions.FindNoCase ( " mode" , HHH ) ) )
+                        if ( Functions.TestForTrue ( Functions.FindNoCase ( " mode" , REPLY ) ) )
                             { 
                             __context__.SourceCodeLine = 1364;
-                            HH  .UpdateValue ( Functions.Remove ( "set to" , HHH )  ) ; 
+                            HH  .UpdateValue ( Functions.Remove ( "set to" , REPLY )  ) ; 
                             __context__.SourceCodeLine = 1365;
                             HH6 = (ushort) ( Functions.Atoi( Functions.Right( HH , (int) ( 9 ) ) ) ) ; 
                             __context__.SourceCodeLine = 1366;
-                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "bypass mode" , HHH ) ) )
+                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "bypass mode" , REPLY ) ) )
                                 { 
                                 __context__.SourceCodeLine = 1368;
                                 FB_HDBT_OUTPUT_SCALER [ HH6] .Value = (ushort) ( 1 ) ; 
@@ -2233,7 +2233,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             else 
                                 { 
                                 __context__.SourceCodeLine = 1370;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "4k->1080p" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "4k->1080p" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 1372;
                                     FB_HDBT_OUTPUT_SCALER [ HH6] .Value = (ushort) ( 2 ) ; 
@@ -2242,7 +2242,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                 else 
                                     { 
                                     __context__.SourceCodeLine = 1374;
-                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "auto mode" , HHH ) ) )
+                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "auto mode" , REPLY ) ) )
                                         { 
                                         __context__.SourceCodeLine = 1376;
                                         FB_HDBT_OUTPUT_SCALER [ HH6] .Value = (ushort) ( 3 ) ; 
@@ -2257,14 +2257,14 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         else 
                             {
                             __context__.SourceCodeLine = 1379;
-                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "arc" , HHH ) ) )
+                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "arc" , REPLY ) ) )
                                 { 
                                 __context__.SourceCodeLine = 1381;
-                                HH  .UpdateValue ( Functions.Remove ( "arc" , HHH )  ) ; 
+                                HH  .UpdateValue ( Functions.Remove ( "arc" , REPLY )  ) ; 
                                 __context__.SourceCodeLine = 1382;
                                 HH6 = (ushort) ( Functions.Atoi( Functions.Right( HH , (int) ( 5 ) ) ) ) ; 
                                 __context__.SourceCodeLine = 1383;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( " on" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( " on" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 1385;
                                     FB_HDBT_OUTPUT_ARC [ HH6] .Value = (ushort) ( 1 ) ; 
@@ -2273,7 +2273,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                 else 
                                     { 
                                     __context__.SourceCodeLine = 1387;
-                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( " off" , HHH ) ) )
+                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( " off" , REPLY ) ) )
                                         { 
                                         __context__.SourceCodeLine = 1389;
                                         FB_HDBT_OUTPUT_ARC [ HH6] .Value = (ushort) ( 2 ) ; 
@@ -2286,15 +2286,15 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             else 
                                 {
                                 __context__.SourceCodeLine = 1392;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "stream" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "stream" , REPLY ) ) )
                                     { 
                                     __context__.SourceCodeLine = 1394;
-                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "Enable" , HHH , (int) ( 1 ) ) ) )
+                                    if ( Functions.TestForTrue ( Functions.FindNoCase ( "Enable" , REPLY , (int) ( 1 ) ) ) )
                                         { 
                                         __context__.SourceCodeLine = 1396;
-                                        HH  .UpdateValue ( Functions.Remove ( "output " , HHH , (int) ( 1 ) )  ) ; 
+                                        HH  .UpdateValue ( Functions.Remove ( "output " , REPLY , (int) ( 1 ) )  ) ; 
                                         __context__.SourceCodeLine = 1397;
-                                        HH6 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                        HH6 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                         __context__.SourceCodeLine = 1398;
                                         FB_HDBT_OUTPUT_STREAM [ HH6] .Value = (ushort) ( 1 ) ; 
                                         } 
@@ -2302,12 +2302,12 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                                     else 
                                         { 
                                         __context__.SourceCodeLine = 1400;
-                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "Disable" , HHH , (int) ( 1 ) ) ) )
+                                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "Disable" , REPLY , (int) ( 1 ) ) ) )
                                             { 
                                             __context__.SourceCodeLine = 1402;
-                                            HH  .UpdateValue ( Functions.Remove ( "output " , HHH , (int) ( 1 ) )  ) ; 
+                                            HH  .UpdateValue ( Functions.Remove ( "output " , REPLY , (int) ( 1 ) )  ) ; 
                                             __context__.SourceCodeLine = 1403;
-                                            HH6 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                                            HH6 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                                             __context__.SourceCodeLine = 1404;
                                             FB_HDBT_OUTPUT_STREAM [ HH6] .Value = (ushort) ( 2 ) ; 
                                             } 
@@ -2323,18 +2323,18 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         }
                     
                     __context__.SourceCodeLine = 1420;
-                    if ( Functions.TestForTrue ( Functions.BoolToInt( Functions.TestForTrue( Functions.FindNoCase( "audio volume " , HHH )) || Functions.TestForTrue( Functions.FindNoCase( "mute" , HHH )))) ) 
+                    if ( Functions.TestForTrue ( Functions.BoolToInt( Functions.TestForTrue( Functions.FindNoCase( "audio volume " , REPLY )) || Functions.TestForTrue( Functions.FindNoCase( "mute" , REPLY )))) ) 
                         { 
                         __context__.SourceCodeLine = 1422;
-                        HH3  .UpdateValue ( Functions.Remove ( "analog output " , HHH )  ) ; 
+                        OUTPUT_PREFIX  .UpdateValue ( Functions.Remove ( "analog output " , REPLY )  ) ; 
                         __context__.SourceCodeLine = 1423;
-                        HH6 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
+                        HH6 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 1 ) ) ) ) ; 
                         __context__.SourceCodeLine = 1424;
-                        HH4  .UpdateValue ( Functions.Remove ( "audio volume " , HHH )  ) ; 
+                        VOLUME_PREFIX  .UpdateValue ( Functions.Remove ( "audio volume " , REPLY )  ) ; 
                         __context__.SourceCodeLine = 1425;
-                        HH7 = (ushort) ( Functions.Atoi( Functions.Mid( HHH , (int) ( 1 ) , (int) ( 2 ) ) ) ) ; 
+                        HH7 = (ushort) ( Functions.Atoi( Functions.Mid( REPLY , (int) ( 1 ) , (int) ( 2 ) ) ) ) ; 
                         __context__.SourceCodeLine = 1427;
-                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "mute on" , HHH ) ) )
+                        if ( Functions.TestForTrue ( Functions.FindNoCase ( "mute on" , REPLY ) ) )
                             {
                             __context__.SourceCodeLine = 1427;
                             FB_COAXIAL_VOLUME_MUTE [ HH6] .Value = (ushort) ( 1 ) ; 
@@ -2343,7 +2343,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         else 
                             {
                             __context__.SourceCodeLine = 1429;
-                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "mute off" , HHH ) ) )
+                            if ( Functions.TestForTrue ( Functions.FindNoCase ( "mute off" , REPLY ) ) )
                                 {
                                 __context__.SourceCodeLine = 1429;
                                 FB_COAXIAL_VOLUME_MUTE [ HH6] .Value = (ushort) ( 0 ) ; 
@@ -2352,7 +2352,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                             else 
                                 { 
                                 __context__.SourceCodeLine = 1431;
-                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "audio mute" , HHH ) ) )
+                                if ( Functions.TestForTrue ( Functions.FindNoCase ( "audio mute" , REPLY ) ) )
                                     {
                                     __context__.SourceCodeLine = 1431;
                                     FB_COAXIAL_VOLUME_MUTE [ HH6] .Value = (ushort) ( 1 ) ; 
