@@ -256,7 +256,7 @@ namespace UserModule_HDMI_MATRIX_8X8_SWITCH_DORRAREL
                         if ( Functions.TestForTrue ( Functions.BoolToInt( (FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER ].Value <= 29))))  
                             {
                             __context__.SourceCodeLine = 435;
-                            FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER] .Value = (ushort) ( (SAVE_VOLUME_VALUE [ OUTPUT_NUMBER ]  - 1 + 1) ) ; 
+                            FB_SLIDER_VOLUME_SET [ OUTPUT_NUMBER] .Value = (ushort) ( SAVE_VOLUME_VALUE [ OUTPUT_NUMBER ] ) ; 
                             __context__.SourceCodeLine = 436;
                             MakeString ( COMMAND , "s coax_analog out {0:d} audio vol {1:d}!\x0D", (short)OUTPUT_NUMBER, (short)FB_SLIDER_VOLUME_SET[ OUTPUT_NUMBER] .Value) ; 
                             }
